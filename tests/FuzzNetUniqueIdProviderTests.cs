@@ -13,9 +13,7 @@ public class FuzzNetUniqueIdProviderTests {
 		listener.GetContextAsync().ContinueWith(t => {
 			HttpListenerResponse response = t.Result.Response;
 			response.StatusCode = status;
-			byte[] bytes = Encoding.UTF8.GetBytes(body);
-			response.OutputStream.Write(bytes, 0, bytes.Length);
-			response.Close();
+			response.Close(Encoding.UTF8.GetBytes(body), false);
 		});
 		FuzzNetUniqueIdProvider.SetTargetServer("localhost:5057");
 		return listener;
