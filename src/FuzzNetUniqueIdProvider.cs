@@ -27,10 +27,10 @@ namespace FuzzNetStaticDataEditor {
 			HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://" + _targetServer + "/web/StaticDataAPI?action=autoIncr");
 			// GetResponse throws a WebException for error statuses, so the check below sees only
 			// statuses that did not throw.
-			HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+			using HttpWebResponse response = (HttpWebResponse)request.GetResponse();
 			if( response.StatusCode == HttpStatusCode.OK ){
 				Stream receiveStream = response.GetResponseStream();
-				StreamReader readStream = new StreamReader(receiveStream, Encoding.UTF8);
+				using StreamReader readStream = new StreamReader(receiveStream, Encoding.UTF8);
 				String strContent = readStream.ReadToEnd();
 				// The body must be a bare integer within Int32 range, or Parse throws.
 				Int32 autoIncr = Int32.Parse(strContent);
