@@ -34,8 +34,6 @@ namespace FuzzNetStaticDataEditor {
 				String strContent = readStream.ReadToEnd();
 				// The body must be a bare integer within Int32 range, or Parse throws.
 				Int32 autoIncr = Int32.Parse(strContent);
-				response.Close();
-				readStream.Close();
 				return autoIncr;
 			}
 			throw new System.Exception("This FuzzNet server may not support autoincr");
